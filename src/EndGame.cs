@@ -1,0 +1,16 @@
+using UnityEngine;
+
+public class EndGame : MonoBehaviour 
+{
+	
+	/// <summary>
+	/// Only colliders tagged Player pass this check.
+	/// </summary>
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "Player") 
+		{
+		}
+	}
+
+}

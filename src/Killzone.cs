@@ -1,0 +1,15 @@
+using UnityEngine;
+
+public class Killzone : MonoBehaviour 
+{
+	void OnTriggerEnter(Collider other)
+	{
+		if (other.gameObject.tag == "Player") 
+		{
+			// Assumes the Player-tagged object carries a PlayerHealth component; lives stay
+			// unchanged.
+			other.gameObject.GetComponent<PlayerHealth>().OnDeath();
+		}
+	}
+
+}
