@@ -2,6 +2,7 @@ using UnityEngine;
 
 public class EndGame : MonoBehaviour 
 {
+	public GameObject GameOverScreen;
 	
 	/// <summary>
 	/// Only colliders tagged Player pass this check.
@@ -10,6 +11,7 @@ public class EndGame : MonoBehaviour
 	{
 		if (other.gameObject.tag == "Player") 
 		{
+			GameOverScreen.SetActive (true);
 		}
 	}
 
