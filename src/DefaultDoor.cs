@@ -27,6 +27,8 @@ public class DefaultDoor : MonoBehaviour
 
     public virtual void Open()
     {
+        if (triggered)
+            return;
         triggered = true;
 
         // The target is taken from the current position, so Close subtracts the same offset to

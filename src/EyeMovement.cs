@@ -74,6 +74,7 @@ public class EyeMovement : MonoBehaviour {
 	/// </summary>
 	public void getHit() {
 		anim.CrossFade("Shiver");
+		StopAllCoroutines();
 		StartCoroutine(stopShivering());
 	}
 

@@ -34,7 +34,7 @@ public class HuntPlayer : MonoBehaviour {
 		Vector3 playerPosition = GameObject.FindGameObjectWithTag ("Player").transform.position;
 		Vector3 difference = playerPosition-transform.position;
 		difference.y = 0;
-		transform.LookAt (new Vector3(playerPosition.x,playerPosition.y,playerPosition.z));
+		transform.LookAt (new Vector3(playerPosition.x,transform.position.y,playerPosition.z));
 		// Leaves the object's back (-Z) facing the player.
 		transform.Rotate (0,180,0);
 		// Step scales with distance: 4 units away at speed 1 moves about 4 units per second,

@@ -6,8 +6,8 @@ public class Killzone : MonoBehaviour
 	{
 		if (other.gameObject.tag == "Player") 
 		{
-			// Assumes the Player-tagged object carries a PlayerHealth component; lives stay
-			// unchanged.
+			// Assumes the Player-tagged object carries a PlayerHealth component; OnDeath
+			// restores its lives.
 			other.gameObject.GetComponent<PlayerHealth>().OnDeath();
 		}
 	}

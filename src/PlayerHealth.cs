@@ -32,6 +32,7 @@ public class PlayerHealth : MonoBehaviour
 	public void OnDeath()
 	{
         transform.position = SaveZone.LastSpawnLocation;
+        lives = startLives;
    	}
 
 	/// <summary>

@@ -20,6 +20,7 @@ public class SavingIndicator : MonoBehaviour
 
   public void IndicateSave (bool successful)
   {
+    StopAllCoroutines();
     StartCoroutine(IndicateSaveCoroutine(successful));
   }
 

@@ -59,6 +59,7 @@ namespace UnityEngine {
 	public class MonoBehaviour : Behaviour {
 		internal bool awoken, started;
 		public void StartCoroutine(IEnumerator routine) { Engine.Resume(this, routine); }
+		public void StopAllCoroutines() { Engine.Stop(this); }
 	}
 
 	public class Transform : Component {

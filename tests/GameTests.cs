@@ -104,6 +104,10 @@ public class GameTests {
 		Assert.Equal(32, player.transform.position.z);
 		health.getDamaged();
 		Assert.Equal(4.5f, player.transform.position.z);
+		Put(0);
+		health.getDamaged();
+		health.getDamaged();
+		Assert.Equal(0, player.transform.position.z);
 		Level.Run(0.25f);
 		Assert.False(health.hitQuad.activeSelf);
 		Level.Run(1.5f);
@@ -112,6 +116,7 @@ public class GameTests {
 		Assert.True(enemyCollider.enabled);
 		Level.Run(0.5f);
 		Put(0);
+		health.getDamaged();
 		health.getDamaged();
 		Assert.Equal(0, player.transform.position.z);
 	}
@@ -202,6 +207,10 @@ public class GameTests {
 		Assert.True(lever.DoorSettings[0].Door.transform.position.y > 0);
 		Assert.Equal(0, other.transform.position.y);
 		Assert.True(lever.SaveZones[0].gameObject.activeSelf);
+		Level.Run(2.1f);
+		Swing();
+		Level.Run(2.1f);
+		Assert.Equal(3, lever.DoorSettings[0].Door.transform.position.y);
 	}
 
 	[Fact]
