@@ -16,7 +16,7 @@ public class PlayerHealth : MonoBehaviour
 	{
 		lives--;
 		hitQuad.SetActive (true);
-		StartCoroutine (disabelHitQuad ());
+		StartCoroutine (disableHitQuad ());
 		if (lives <= 0) 
 		{
             OnDeath ();
@@ -38,7 +38,7 @@ public class PlayerHealth : MonoBehaviour
 	/// <summary>
 	/// Shows hitQuad as a 0.2 second flash for each hit.
 	/// </summary>
-	IEnumerator disabelHitQuad()
+	IEnumerator disableHitQuad()
 	{
 		yield return new WaitForSeconds (0.2f);
 		hitQuad.SetActive (false);
